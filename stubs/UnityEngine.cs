@@ -339,14 +339,14 @@ namespace UnityEngine
             catch (Exception e)
             {
                 more = false;
-                Console.WriteLine(e.GetType().Name + ": " + e.Message);
+                Log(e);
             }
             if (!more) coroutines.Remove(coroutine);
             else coroutine.resumeAt = clock + (coroutine.routine.Current is WaitForSeconds wait ? wait.seconds : 0);
         }
 
         /// <summary>
-        /// Calls a script's method; an exception is printed, as Unity logs it, and the run goes on.
+        /// Calls a script's method, public or not, where it has one.
         /// </summary>
         internal static void Call(MonoBehaviour script, string methodName, params object[] args)
         {
@@ -358,8 +358,13 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Console.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+                Log(e.InnerException);
             }
         }
+
+        /// <summary>
+        /// A script's exception is printed, as Unity logs it, and the run goes on.
+        /// </summary>
+        static void Log(Exception e) => Console.WriteLine(e.GetType().Name + ": " + e.Message);
     }
 }
