@@ -38,7 +38,7 @@ public static class Commands
                 break;
             case "collide" when words.Length == 3:
                 if ((a = Find(words[1])) == null || (b = Find(words[2])) == null) return;
-                Engine.Collide(a, b);
+                if (CanTouch(a, a.GetComponent<Collider>()) && CanTouch(b, b.GetComponent<Collider>())) Engine.Collide(a, b);
                 break;
             case "click" when words.Length == 3:
                 if ((a = Find(words[1])) == null) return;
@@ -84,16 +84,26 @@ public static class Commands
     static void Enter(GameObject a, GameObject b)
     {
         var a2D = a.GetComponent<Collider2D>();
-        object aCollider = a2D != null ? a2D : a.GetComponent<Collider>();
-        object bCollider = a2D != null ? b.GetComponent<Collider2D>() : b.GetComponent<Collider>();
-        if (aCollider == null || bCollider == null)
-        {
-            Console.WriteLine("no contact: " + (aCollider == null ? a : b).name + " has no such collider");
-            return;
-        }
+        Component aCollider = a2D != null ? a2D : a.GetComponent<Collider>();
+        Component bCollider = a2D != null ? b.GetComponent<Collider2D>() : b.GetComponent<Collider>();
+        if (!CanTouch(a, aCollider) || !CanTouch(b, bCollider)) return;
         var message = a2D != null ? "OnTriggerEnter2D" : "OnTriggerEnter";
         a.SendMessage(message, bCollider);
         b.SendMessage(message, aCollider);
+    }
+
+    /// <summary>
+    /// Whether the engine would give O a contact through COLLIDER: there, switched on, and O active
+    /// in the hierarchy. If not, one line says why.
+    /// </summary>
+    static bool CanTouch(GameObject o, Component collider)
+    {
+        var why = collider == null ? "has no such collider"
+            : !o.activeInHierarchy ? "is inactive"
+            : collider is Collider c && !c.enabled || collider is Collider2D c2D && !c2D.enabled ? "has its collider switched off"
+            : null;
+        if (why != null) Console.WriteLine("no contact: " + o.name + " " + why);
+        return why == null;
     }
 
     static void Show(GameObject o)

@@ -183,7 +183,7 @@ public static class Scenes
             move.ObstaclePieces = Solid(Objs("Piece" + i + "_", 8, level.transform, "ground"));
             move.DANGERPieces = Solid(Objs("Hazard" + i + "_", 4, level.transform, "Danger"));
             var pickups = new[] { ("Slow", "slomo"), ("Fast", "Speeddd"), ("Normal", "slomooff") }
-                .Select(p => Obj(p.Item1 + i, p.Item2, level.transform).AddComponent<updatepowerup>()).ToArray();
+                .Select(p => Obj(p.Item1 + i, p.Item2, level.transform, active: false).AddComponent<updatepowerup>()).ToArray();
             foreach (var pickup in pickups)
             {
                 pickup.spColider = pickup.gameObject.AddComponent<SphereCollider>();

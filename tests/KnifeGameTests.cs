@@ -78,11 +78,15 @@ public class KnifeGameTests : SceneTest
     }
 
     [Fact]
-    public void KnifeOnAShownObstacleEndsTheRoundWithMetalDust()
+    public void KnifeOnAShownObstacleEndsTheRoundWithMetalDustAndOnAHiddenOneNothing()
     {
         Load("MainLevel", "frames 1");
         Get<RandomDanger>("Obstacles").RandomShow = 0;
-        var printed = Run("frames 1", "tap", "frames 1", "enter Knife(Clone) Danger1");
+        Get<RandomWood>("Wood").woodOrDanger = 1;
+        var printed = Run("frames 1", "tap", "frames 1", "enter Knife(Clone) WoodDanger");
+        Assert.Contains("no contact: WoodDanger is inactive", printed);
+        Assert.DoesNotContain("ad: interstitial shown", printed);
+        printed = Run("enter Knife(Clone) Danger1");
         InOrder(printed, "ad: interstitial shown", "sound: MetalSound", "particles: MetalDust");
     }
 

@@ -62,23 +62,28 @@ public class TowerGameTests : SceneTest
     [Fact]
     public void PickupsSlowSpeedUpAndRestoreTime()
     {
-        Play();
-        Get<powerup>("Level1").Randomspawn = 1;
+        // Only powerup's roll shows a pickup, so none is shown before it.
+        Load("gameplay");
+        Assert.DoesNotContain(Engine.SceneObjects, o => o.GetComponent<updatepowerup>() != null && o.activeSelf);
+        Run("frames 1", "click Ball pLAy");
+        (Get<powerup>("Level1").Randomspawn, Get<powerup>("Level2").Randomspawn) = (1, 4);
         Assert.Contains("sound: SlomoSound", Run("frames 1", "enter Ball Slow1"));
         Assert.Equal((0.2f, 0.02f * 0.2f), (Time.timeScale, Time.fixedDeltaTime));
         Assert.False(Get<MeshRenderer>("Slow1").enabled || Get<SphereCollider>("Slow1").enabled);
-        Run("enter Ball Normal1");
-        Assert.Equal((1f, 0.02f), (Time.timeScale, Time.fixedDeltaTime));
+        Assert.False(Get("Normal1").activeSelf);
         Assert.Contains("sound: SpeedSound", Run("enter Ball Fast2"));
         Assert.Equal(2f, Time.timeScale);
-        Run("enter Ball Normal2");
-        Assert.Equal(1f, Time.timeScale);
+        Assert.Contains("no contact: Slow1 has its collider switched off", Run("enter Ball Slow1"));
+        Assert.Equal(2f, Time.timeScale);
+        Get<powerup>("Level2").Randomspawn = 6;
+        Run("frames 1", "enter Ball Normal2");
+        Assert.Equal((1f, 0.02f), (Time.timeScale, Time.fixedDeltaTime));
     }
 
     [Fact]
     public void HazardEndsTheRoundAndSavesTheBest()
     {
-        var printed = Play("enter Ball Level1", "collide Ball Hazard1_0");
+        var printed = Play("enter Ball Level1", "collide Ball Saw");
         Assert.Equal(0f, Get<Rotate2>("Tower").speed);
         Assert.True(Get("Menu").activeSelf && Get("GameOver").activeSelf && Ball.player.isKinematic);
         InOrder(printed, "leaderboard YOUR_LEADERBOARD_HIGHSCORE_ID: 1", "ad: interstitial shown");
@@ -90,12 +95,12 @@ public class TowerGameTests : SceneTest
         Play("enter Ball Level1", "enter Ball Level2");
         Assert.True(Ball.SaveTrue);
         Assert.Equal("2", Get<CoinManager>("CoinManager").value1);
-        Run("collide Ball Hazard1_0", "frames 1");
+        Run("collide Ball Saw", "frames 1");
         Assert.Equal("2", Get<Text>("HighScoreText").text);
         Run("click Ball Restart", "frames 1", "click Ball pLAy", "enter Ball Level1");
         Assert.Equal("2", Get<Text>("HighScoreText").text);
         Assert.False(Ball.SaveTrue);
-        Assert.DoesNotContain("leaderboard", Run("collide Ball Hazard1_0", "frames 1"));
+        Assert.DoesNotContain("leaderboard", Run("collide Ball Saw", "frames 1"));
         Assert.Equal(2, PlayerPrefs.GetInt("HighScore", 0));
     }
 

@@ -13,6 +13,15 @@ public class TunnelGameTests : SceneTest
 
     string[] Gates(int count) => Enumerable.Repeat("enter Ball Gate1", count).ToArray();
 
+    /// <summary>
+    /// Sets segment 1's roll to its small layout, then the ball meets one of those pieces.
+    /// </summary>
+    string HitDanger()
+    {
+        Get<follow>("Segment1").RandomSmallBig = 0;
+        return Run("frames 1", "enter Ball Small1_0");
+    }
+
     [Fact]
     public void NothingMovesUntilPlay()
     {
@@ -85,7 +94,7 @@ public class TunnelGameTests : SceneTest
         var printed = Play("enter Ball Shield", "frames 1");
         InOrder(printed, "sound: ShieldOnSound", "animation: SHIELD");
         Assert.True(Get("ShieldBig").activeSelf && Get("Skin2").activeSelf && !Get("Skin1").activeSelf);
-        Assert.DoesNotContain("GlassSound", Run("enter Ball Big1_0"));
+        Assert.DoesNotContain("GlassSound", HitDanger());
         Assert.Equal(1f, Time.timeScale);
         Assert.DoesNotContain("ShieldOffSound", Run(Gates(5)));
         Assert.Contains("sound: ShieldOffSound", Run(Gates(1)));
@@ -98,7 +107,8 @@ public class TunnelGameTests : SceneTest
     [Fact]
     public void DangerEndsTheRoundAndSavesTheBest()
     {
-        var printed = Play("enter Ball Gate1", "enter Ball Big1_0");
+        Play("enter Ball Gate1");
+        var printed = HitDanger();
         Assert.Contains("sound: GlassSound", printed);
         Assert.Equal(Get("BallGameover").transform.position, Get("Ball").transform.position);
         Assert.Equal((0f, 0f), (Time.timeScale, Get<Rotate3>("Tunnel").speed));
@@ -112,9 +122,10 @@ public class TunnelGameTests : SceneTest
     {
         Play(Gates(2));
         Assert.Equal(("2", true), (Get<CoinManager>("CoinManager").value2, Ball.SaveTrue));
-        Run("enter Ball Big1_0", "click Ball Restart", "frames 1", "click Ball pLAy", "enter Ball Gate1");
+        HitDanger();
+        Run("click Ball Restart", "frames 1", "click Ball pLAy", "enter Ball Gate1");
         Assert.Equal("2", Get<Text>("HighScoreText").text);
-        Assert.DoesNotContain("leaderboard", Run("enter Ball Big1_0", "frames 1"));
+        Assert.DoesNotContain("leaderboard", HitDanger());
         Assert.Equal(2, PlayerPrefs.GetInt("HighScore2", 0));
     }
 }
