@@ -71,7 +71,7 @@ public class Pin : MonoBehaviour
 
 
 
-        if (!isPinned)
+        if (!isPinned && rb.bodyType != RigidbodyType2D.Dynamic)
              
         {
             // Scaled by deltaTime, so slow motion slows the knife's flight as well.

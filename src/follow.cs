@@ -546,8 +546,8 @@ public class follow : MonoBehaviour
         if (other.tag == "goback")
         {
             RandomSmallBig = Random.Range(0, 5);
-            // Yields 0 to 33, because the upper bound is excluded.
-            RandomBig = Random.Range(0, 34);
+            // Yields 0 to 34, as the first roll does, because the upper bound is excluded.
+            RandomBig = Random.Range(0, 35);
             // Only Y is reset; X and Z keep their current local values.
             player.localPosition = new Vector3(player.localPosition.x,gobackto,player.localPosition.z);
         }

@@ -72,7 +72,7 @@ public class TunnelGameTests : SceneTest
         Run("enter Segment1 Goback");
         Assert.Equal(60f - 10f / 60f, segment.transform.localPosition.y, 3);
         Assert.InRange(segment.RandomSmallBig, 0, 4);
-        Assert.InRange(segment.RandomBig, 0, 33);
+        Assert.InRange(segment.RandomBig, 0, 34);
     }
 
     [Fact]
