@@ -43,7 +43,7 @@ public AdmobTests admobtscript;
 
       admobtscript.ShowInterstitial();
         
-        StartCoroutine( rESTARTSHOW());
+        StartCoroutine( ShowRestart());
         gameHasEnded = true;
 
     }
@@ -53,7 +53,7 @@ public AdmobTests admobtscript;
         SceneManager.LoadScene("MainLevel");
 
     }
-    IEnumerator rESTARTSHOW()
+    IEnumerator ShowRestart()
     {
         // This is scaled time, so under slow motion at 0.3 the half second lasts about 1.7 real
         // seconds.

@@ -363,7 +363,7 @@ public class NewJump5 : MonoBehaviour
             player.velocity = new Vector3(0, Speed, 0);
             // Flashes NewMaterial for 0.1 s; the coroutine restores CurrentMaterial.
             MyMaterial.material = NewMaterial;
-            StartCoroutine(switrchAgainS());
+            StartCoroutine(SwitchBack());
             doremi[PlayAudioCount].Play();
             // Wraps after index 7, so the sounds play 0 to 7 in order and then repeat.
             PlayAudioCount = PlayAudioCount + 1;
@@ -413,7 +413,7 @@ public class NewJump5 : MonoBehaviour
     {
       
     }
-    IEnumerator switrchAgainS()
+    IEnumerator SwitchBack()
     {
         // WaitForSeconds uses scaled time, so it does not finish while timeScale is 0.
         yield return new WaitForSeconds(0.1f);

@@ -133,7 +133,7 @@ public class Pin : MonoBehaviour
              Score.slomoHIT.Play();
 
              // This slows every scaled timer and movement in the game until pickupManager's
-             // NormarSpeed sets the scale back to 1.
+             // NormalSpeed sets the scale back to 1.
              Time.timeScale = (0.3f);
           }
 

@@ -45,7 +45,7 @@ public class pickupManager : MonoBehaviour
         if(col.tag == "Pin")
         {
             MySprite.enabled = false;
-            StartCoroutine(NormarSpeed());
+            StartCoroutine(NormalSpeed());
         }
     }
 
@@ -53,7 +53,7 @@ public class pickupManager : MonoBehaviour
     /// WaitForSeconds counts scaled time, so at a timeScale of 0.3 these 3 seconds take about 10
     /// real seconds.
     /// </summary>
-    IEnumerator NormarSpeed()
+    IEnumerator NormalSpeed()
     {
         yield return new WaitForSeconds(3);
         Time.timeScale = 1f;

@@ -8,7 +8,7 @@ public class sPALASHsCREEN : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        StartCoroutine(loadsecene());
+        StartCoroutine(LoadMainLevel());
     }
 
     // Update is called once per frame
@@ -16,7 +16,7 @@ public class sPALASHsCREEN : MonoBehaviour
     {
         
     }
-    IEnumerator loadsecene()
+    IEnumerator LoadMainLevel()
     {
         // Waits three seconds of scaled time, then loads MainLevel, which must be listed in the
         // build settings.
