@@ -93,7 +93,7 @@ public class Pin : MonoBehaviour
             Score.PinCount = Score.PinCount + 1;
             isPinned = true;
             Score.Dust.Play();
-            Score.woodHIT.Play();
+            Score.WoodHit.Play();
             MyTrail.enabled = false;
            
            
@@ -105,7 +105,7 @@ public class Pin : MonoBehaviour
              // Switching to Dynamic hands the knife to physics, so it stops following MovePosition
              // and bounces off.
              rb.bodyType = RigidbodyType2D.Dynamic;
-             Score.METALhIT.Play();
+             Score.MetalHit.Play();
            
         }
 
@@ -113,7 +113,7 @@ public class Pin : MonoBehaviour
         {
             FindObjectOfType<GameManager>().EndGame();
             rb.bodyType = RigidbodyType2D.Dynamic;
-            Score.METALhIT.Play();
+            Score.MetalHit.Play();
             Score.Dustmetal.Play();
 
         }
@@ -130,7 +130,7 @@ public class Pin : MonoBehaviour
 
         	 if (col.tag == "slomo")
          {
-             Score.slomoHIT.Play();
+             Score.SlomoHit.Play();
 
              // This slows every scaled timer and movement in the game until pickupManager's
              // NormalSpeed sets the scale back to 1.

@@ -8,15 +8,15 @@ using UnityEngine.UI;
 public class Score : MonoBehaviour
 {
     public static int PinCount;
-    public static AudioSource METALhIT;
+    public static AudioSource MetalHit;
     public AudioSource METALSOUND;
 
 
-public static AudioSource woodHIT;
+public static AudioSource WoodHit;
     public AudioSource woodSOUND;
 
 
-public static AudioSource slomoHIT;
+public static AudioSource SlomoHit;
     public AudioSource slomoSOUND;
 
 public static ParticleSystem Dust;
@@ -36,10 +36,10 @@ public ParticleSystem Dustmetal2;
 
         PinCount = 0;
         // These statics are null until this Start runs, so a knife hit before then would throw.
-        METALhIT  = METALSOUND;
+        MetalHit  = METALSOUND;
 
-        woodHIT = woodSOUND;
-        slomoHIT = slomoSOUND;
+        WoodHit = woodSOUND;
+        SlomoHit = slomoSOUND;
 
         Dust = Dust2;
         Dustmetal = Dustmetal2;
