@@ -79,7 +79,6 @@ public class Pin : MonoBehaviour
         }
 
     
-        return;
     }
 
     void OnTriggerEnter2D(Collider2D col)
@@ -134,7 +133,7 @@ public class Pin : MonoBehaviour
 
              // This slows every scaled timer and movement in the game until pickupManager's
              // NormalSpeed sets the scale back to 1.
-             Time.timeScale = (0.3f);
+             Time.timeScale = 0.3f;
           }
 
      
