@@ -246,7 +246,7 @@ public class MoveDown : MonoBehaviour
 
 
             // Rolls which pickup, if any, powerup shows next.
-            Powerupscript.showwwpower();
+            Powerupscript.ShowPower();
 
 
 

@@ -42,7 +42,7 @@ public class NewJump : MonoBehaviour
         // overwritten on the next Update.
         if(slomoOnOff)
         {
-            Ballslomoo();
+            BallSlomo();
         }
         if(!slomoOnOff)
         {
@@ -151,7 +151,7 @@ public class NewJump : MonoBehaviour
         coin.Instance.ShowAchievment();
     }
 
-    public void Ballslomoo()
+    public void BallSlomo()
     {
         // Physics step is scaled with time so physics stays smooth in slow motion, e.g. 0.2 gives
         // a 0.004 s step.

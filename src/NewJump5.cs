@@ -405,7 +405,7 @@ public class NewJump5 : MonoBehaviour
     {
         coin.Instance.ShowAchievment();
     }
-    public void Ballslomoo()
+    public void BallSlomo()
     {
        
     }

@@ -10,7 +10,7 @@ public class powerup : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        showwwpower();
+        ShowPower();
     }
 
     // Update is called once per frame
@@ -40,7 +40,7 @@ public class powerup : MonoBehaviour
             powerupp[0].SetActive(false);
         }
     }
-    public void showwwpower()
+    public void ShowPower()
     {
         // Upper bound is exclusive, giving 0..8.
         Randomspawn = Random.Range(0,9);
